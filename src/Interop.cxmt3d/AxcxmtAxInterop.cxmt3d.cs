@@ -721,6 +721,78 @@ namespace Axcxmt3d
 
         public string data;
     }
+
+    /// <summary>
+    /// The sink that receives the control's events and raises them on its <see cref="AxFormCxmt3D"/>.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    public class AxFormCxmt3DEventMulticaster : cxmt3d.IActiveFormXEvents
+    {
+        private AxFormCxmt3D parent;
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public AxFormCxmt3DEventMulticaster(AxFormCxmt3D parent)
+        {
+            this.parent = parent;
+        }
+
+        public virtual void OnActivate()
+        {
+            System.EventArgs onActivateEvent = new System.EventArgs();
+            this.parent.RaiseOnOnActivate(this.parent, onActivateEvent);
+        }
+
+        public virtual void OnClick()
+        {
+            System.EventArgs onClickEvent = new System.EventArgs();
+            this.parent.RaiseOnOnClick(this.parent, onClickEvent);
+        }
+
+        public virtual void OnCreate()
+        {
+            System.EventArgs onCreateEvent = new System.EventArgs();
+            this.parent.RaiseOnOnCreate(this.parent, onCreateEvent);
+        }
+
+        public virtual void OnDblClick()
+        {
+            System.EventArgs onDblClickEvent = new System.EventArgs();
+            this.parent.RaiseOnOnDblClick(this.parent, onDblClickEvent);
+        }
+
+        public virtual void OnDestroy()
+        {
+            System.EventArgs onDestroyEvent = new System.EventArgs();
+            this.parent.RaiseOnOnDestroy(this.parent, onDestroyEvent);
+        }
+
+        public virtual void OnDeactivate()
+        {
+            System.EventArgs onDeactivateEvent = new System.EventArgs();
+            this.parent.RaiseOnOnDeactivate(this.parent, onDeactivateEvent);
+        }
+
+        public virtual void OnKeyPress(ref short key)
+        {
+            IActiveFormXEvents_OnKeyPressEvent onKeyPressEvent = new IActiveFormXEvents_OnKeyPressEvent(key);
+            this.parent.RaiseOnOnKeyPress(this.parent, onKeyPressEvent);
+            key = onKeyPressEvent.key;
+        }
+
+        public virtual void OnPaint()
+        {
+            System.EventArgs onPaintEvent = new System.EventArgs();
+            this.parent.RaiseOnOnPaint(this.parent, onPaintEvent);
+        }
+
+        public virtual void OnOutput(string command, string data)
+        {
+            IActiveFormXEvents_OnOutputEvent onOutputEvent = new IActiveFormXEvents_OnOutputEvent(command, data);
+            this.parent.RaiseOnOnOutput(this.parent, onOutputEvent);
+        }
+    }
 }
 
 #pragma warning restore 1591
