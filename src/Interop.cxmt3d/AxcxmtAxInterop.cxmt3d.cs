@@ -31,7 +31,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets CtlVisible.
+        /// Gets or sets CtlVisible.
         /// </summary>
         [DispId(1)]
         [Browsable(false)]
@@ -57,7 +57,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets AutoScroll.
+        /// Gets or sets AutoScroll.
         /// </summary>
         [DispId(2)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -82,7 +82,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets CtlAutoSize.
+        /// Gets or sets CtlAutoSize.
         /// </summary>
         [DispId(3)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -107,7 +107,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets AxBorderStyle.
+        /// Gets or sets AxBorderStyle.
         /// </summary>
         [DispId(4)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -132,7 +132,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets BorderWidth.
+        /// Gets or sets BorderWidth.
         /// </summary>
         [DispId(5)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -157,7 +157,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets Caption.
+        /// Gets or sets Caption.
         /// </summary>
         [DispId(-518)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -182,7 +182,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets Color.
+        /// Gets or sets Color.
         /// </summary>
         [DispId(-501)]
         [ComAliasName("System.UInt32")]
@@ -208,7 +208,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets Font.
+        /// Gets or sets Font.
         /// </summary>
         [DispId(-512)]
         [ComAliasName("stdole.IFontDisp")]
@@ -240,7 +240,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets KeyPreview.
+        /// Gets or sets KeyPreview.
         /// </summary>
         [DispId(6)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -265,7 +265,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets PixelsPerInch.
+        /// Gets or sets PixelsPerInch.
         /// </summary>
         [DispId(7)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -290,7 +290,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets PrintScale.
+        /// Gets or sets PrintScale.
         /// </summary>
         [DispId(8)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -315,7 +315,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets Scaled.
+        /// Gets or sets Scaled.
         /// </summary>
         [DispId(9)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -358,7 +358,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets DropTarget.
+        /// Gets or sets DropTarget.
         /// </summary>
         [DispId(11)]
         [Browsable(false)]
@@ -384,7 +384,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets HelpFile.
+        /// Gets or sets HelpFile.
         /// </summary>
         [DispId(12)]
         [Browsable(false)]
@@ -410,7 +410,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets DoubleBuffered.
+        /// Gets or sets DoubleBuffered.
         /// </summary>
         [DispId(13)]
         [Browsable(false)]
@@ -472,7 +472,7 @@ namespace Axcxmt3d
         }
 
         /// <summary>
-        /// Gets Enabled.
+        /// Gets or sets Enabled.
         /// </summary>
         [DispId(-514)]
         [Browsable(false)]
