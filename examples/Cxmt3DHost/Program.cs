@@ -13,7 +13,7 @@ namespace Cxmt3DHost
         [STAThread]
         public static void Main(string[] args)
         {
-            if ((args.Length != 2))
+            if (args.Length != 2)
             {
                 Console.Error.WriteLine("usage: Cxmt3DHost COMMAND DATA");
                 return;

@@ -740,38 +740,32 @@ namespace Axcxmt3d
 
         public virtual void OnActivate()
         {
-            System.EventArgs onActivateEvent = new System.EventArgs();
-            this.parent.RaiseOnOnActivate(this.parent, onActivateEvent);
+            this.parent.RaiseOnOnActivate(this.parent, EventArgs.Empty);
         }
 
         public virtual void OnClick()
         {
-            System.EventArgs onClickEvent = new System.EventArgs();
-            this.parent.RaiseOnOnClick(this.parent, onClickEvent);
+            this.parent.RaiseOnOnClick(this.parent, EventArgs.Empty);
         }
 
         public virtual void OnCreate()
         {
-            System.EventArgs onCreateEvent = new System.EventArgs();
-            this.parent.RaiseOnOnCreate(this.parent, onCreateEvent);
+            this.parent.RaiseOnOnCreate(this.parent, EventArgs.Empty);
         }
 
         public virtual void OnDblClick()
         {
-            System.EventArgs onDblClickEvent = new System.EventArgs();
-            this.parent.RaiseOnOnDblClick(this.parent, onDblClickEvent);
+            this.parent.RaiseOnOnDblClick(this.parent, EventArgs.Empty);
         }
 
         public virtual void OnDestroy()
         {
-            System.EventArgs onDestroyEvent = new System.EventArgs();
-            this.parent.RaiseOnOnDestroy(this.parent, onDestroyEvent);
+            this.parent.RaiseOnOnDestroy(this.parent, EventArgs.Empty);
         }
 
         public virtual void OnDeactivate()
         {
-            System.EventArgs onDeactivateEvent = new System.EventArgs();
-            this.parent.RaiseOnOnDeactivate(this.parent, onDeactivateEvent);
+            this.parent.RaiseOnOnDeactivate(this.parent, EventArgs.Empty);
         }
 
         public virtual void OnKeyPress(ref short key)
@@ -783,14 +777,12 @@ namespace Axcxmt3d
 
         public virtual void OnPaint()
         {
-            System.EventArgs onPaintEvent = new System.EventArgs();
-            this.parent.RaiseOnOnPaint(this.parent, onPaintEvent);
+            this.parent.RaiseOnOnPaint(this.parent, EventArgs.Empty);
         }
 
         public virtual void OnOutput(string command, string data)
         {
-            IActiveFormXEvents_OnOutputEvent onOutputEvent = new IActiveFormXEvents_OnOutputEvent(command, data);
-            this.parent.RaiseOnOnOutput(this.parent, onOutputEvent);
+            this.parent.RaiseOnOnOutput(this.parent, new IActiveFormXEvents_OnOutputEvent(command, data));
         }
     }
 }
